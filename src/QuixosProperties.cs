@@ -201,4 +201,36 @@ namespace QuixosNS
             this.bWin = bWin;
         }
     }
+
+    public enum WindowActionEnum
+    {
+        Assign,
+        PlaceAndAssign,
+        SwitchTo
+    }
+
+    public enum WindowPositionTypeEnum
+    {
+        AbsoluteAll,
+        AbsoluteCurrentScreen,
+        AbsoluteSpecificScreen,
+        QualitativeCurrentScreen,
+        QualitativeSpecificScreen
+    }
+
+    /// <summary>
+    /// The command numbers of Quixos.ComputeWindowCoordinates; 0 is unknown.
+    /// </summary>
+    public enum QualitativePositionEnum
+    {
+        Full = 1,
+        Left = 2,
+        Right = 3,
+        Top = 4,
+        Bottom = 5,
+        LeftTop = 6,
+        LeftBottom = 7,
+        RightTop = 8,
+        RightBottom = 9
+    }
 }

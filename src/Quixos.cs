@@ -489,10 +489,10 @@ namespace QuixosNS
 			{
 				WindowAction wa = properties.hashHotkeyToWindowAction[ hotKey ]
 				;
-				// The id is the window slot plus an offset: Activate adds 200, SwitchTo adds 300,
-				// and any other action adds 100. WndProc relies on these ranges, so an iWindow of
+				// The id is the window slot plus an offset: PlaceAndAssign adds 200, SwitchTo adds
+				// 300, and Assign adds 100. WndProc relies on these ranges, so an iWindow of
 				// 100 or more would land in the wrong range.
-				int iWindowHotkey = wa.iWindow + ( wa.windowAction == WindowActionEnum.Activate ? 200 : ( wa.windowAction == WindowActionEnum.SwitchTo ? 300 : 100 ) )
+				int iWindowHotkey = wa.iWindow + ( wa.windowAction == WindowActionEnum.PlaceAndAssign ? 200 : ( wa.windowAction == WindowActionEnum.SwitchTo ? 300 : 100 ) )
 				;
 				RegisterHotKey( hotKey, iWindowHotkey )
 				;

@@ -380,6 +380,8 @@ namespace QuixosNS
 			// is hidden. The sleep blocks the UI thread for that time.
 			Refresh()
 			;
+			Application.DoEvents()
+			;
 			System.Threading.Thread.Sleep( 800 )
 			;
 			Hide()

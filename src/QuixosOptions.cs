@@ -603,10 +603,6 @@ namespace QuixosNS
 			}
 		}
 
-		/// <summary>
-		/// This is not wired to any control's event in InitializeComponent, so edits to the manager
-		/// hotkey controls do not reach properties here.
-		/// </summary>
 		private void DownloadManager_Changed(object sender, EventArgs e)
 		{
 			if (!bSettingWindowVariables)
@@ -3000,6 +2996,7 @@ namespace QuixosNS
 			this.checkDownloadManagerWin.Size = new System.Drawing.Size(56, 16);
 			this.checkDownloadManagerWin.TabIndex = 16;
 			this.checkDownloadManagerWin.Text = "+ Win";
+			this.checkDownloadManagerWin.CheckedChanged += new System.EventHandler(this.DownloadManager_Changed);
 			// 
 			// checkDownloadManagerAlt
 			// 
@@ -3010,6 +3007,7 @@ namespace QuixosNS
 			this.checkDownloadManagerAlt.Size = new System.Drawing.Size(56, 16);
 			this.checkDownloadManagerAlt.TabIndex = 15;
 			this.checkDownloadManagerAlt.Text = "+ Alt";
+			this.checkDownloadManagerAlt.CheckedChanged += new System.EventHandler(this.DownloadManager_Changed);
 			// 
 			// checkDownloadManagerCtrl
 			// 
@@ -3020,6 +3018,7 @@ namespace QuixosNS
 			this.checkDownloadManagerCtrl.Size = new System.Drawing.Size(56, 16);
 			this.checkDownloadManagerCtrl.TabIndex = 14;
 			this.checkDownloadManagerCtrl.Text = "+ Ctrl";
+			this.checkDownloadManagerCtrl.CheckedChanged += new System.EventHandler(this.DownloadManager_Changed);
 			// 
 			// checkDownloadManagerShift
 			// 
@@ -3030,6 +3029,7 @@ namespace QuixosNS
 			this.checkDownloadManagerShift.Size = new System.Drawing.Size(56, 16);
 			this.checkDownloadManagerShift.TabIndex = 13;
 			this.checkDownloadManagerShift.Text = "+ Shift";
+			this.checkDownloadManagerShift.CheckedChanged += new System.EventHandler(this.DownloadManager_Changed);
 			// 
 			// cmbDownloadManager
 			// 
@@ -3091,6 +3091,7 @@ namespace QuixosNS
 			this.cmbDownloadManager.Name = "cmbDownloadManager";
 			this.cmbDownloadManager.Size = new System.Drawing.Size(56, 21);
 			this.cmbDownloadManager.TabIndex = 12;
+			this.cmbDownloadManager.SelectedIndexChanged += new System.EventHandler(this.DownloadManager_Changed);
 			// 
 			// btnBrowseDefaultFolder
 			// 

@@ -398,6 +398,10 @@ namespace QuixosNS
 		{
 			UnregisterWindowKeys()
 			;
+			// The tray icon is taken away before the exit; under Mono a tray icon still shown
+			// at shutdown stops the process from ending.
+			appIcon.Visible = false
+			;
 		}
 
 		private void timerNotificationIcon_Tick(object sender, System.EventArgs e)

@@ -72,10 +72,10 @@ namespace QuixosNS {
             catch (Exception e) {
                 strStatus = (bAbort ? "Aborted" : ("Error: " + e.Message));
             }
-            bRunning = false;
             if (strStatus == "Complete") {
                 quixos.BeginInvoke(new MethodInvoker(ShowCompleteBalloon));
             }
+            bRunning = false;
         }
 
         private void ShowCompleteBalloon() {

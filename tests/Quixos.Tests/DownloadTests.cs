@@ -71,7 +71,8 @@ namespace QuixosNS.Tests {
                     }
                 }
             }
-            catch (IOException) {
+            catch (Exception) {
+                // A request aborted before it was sent closes without a request line.
             }
         }
 

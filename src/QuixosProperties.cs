@@ -110,9 +110,9 @@ namespace QuixosNS
 			String strQuixosCFG = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar + "Quixos.cfg";
             if (File.Exists(strQuixosCFG))
             {
-	            // FileMode.Open with no sharing flag is exclusive, so a file open in another
-	            // program makes this throw.
-	            FileStream fs = new FileStream(strQuixosCFG, FileMode.Open);
+	            // Opened for reading alone, so a folder that cannot be written still loads; a file
+	            // that another program has open for writing makes this throw.
+	            FileStream fs = new FileStream(strQuixosCFG, FileMode.Open, FileAccess.Read);
 	            DataContractSerializer serializer = new DataContractSerializer(typeof(QuixosProperties));
 	            try
 	            {
@@ -142,10 +142,14 @@ namespace QuixosNS
             // partly written, and Load then falls back to defaults.
             FileStream fs = new FileStream(strQuixosCFG, FileMode.Create);
             DataContractSerializer serializer = new DataContractSerializer(typeof(QuixosProperties));
-            // If WriteObject throws, Close is never reached and the handle stays open until it is
-            // collected.
-            serializer.WriteObject(fs, this);
-            fs.Close();
+            try
+            {
+                serializer.WriteObject(fs, this);
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
     }
     

@@ -35,7 +35,11 @@ namespace QuixosNS.Tests {
             properties.lstScreenLayouts.Add(new ScreenLayout { strScreenLayout = "2 Screens: x", aWorkingAreaRects = new Rectangle[] { new Rectangle(0, 0, 800, 600), new Rectangle(800, 0, 640, 480) } });
             properties.Save();
 
-            QuixosProperties loaded = QuixosProperties.Load();
+            // Load reads alone, so a cfg that another reader holds, or that cannot be written, loads.
+            QuixosProperties loaded;
+            using (new FileStream(Support.strCfg, FileMode.Open, FileAccess.Read, FileShare.Read)) {
+                loaded = QuixosProperties.Load();
+            }
             Assert.Equal("http://example.com", loaded.hashQuixosVisitURLs["ex"]);
             Assert.Equal(new string[] { "Local", "http://127.0.0.1/?q=SEARCHTEXT", "L" }, loaded.lstQuixosSearchEngines[0]);
             Assert.Equal(12, loaded.lstQuixosSearchEngines.Count);

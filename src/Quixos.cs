@@ -1003,7 +1003,11 @@ namespace QuixosNS
 		internal
 		void SetIcon(string strIcon)
 		{
+			System.Drawing.Icon iconOld = appIcon.Icon
+			;
 			appIcon.Icon = new System.Drawing.Icon( strIcon )
+			;
+			iconOld.Dispose()
 			;
 		}
 

@@ -846,8 +846,8 @@ namespace QuixosNS
 								lblWindowPlacementScreen.Visible = cmbWindowPlacementScreen.Visible = false;
 								lblWindowPlacementPosition.Visible = cmbWindowPlacementPosition.Visible = false;
 								lblWindowPlacementLeft.Visible = nudWindowPlacementLeft.Visible = true;
-								// NumericUpDown throws for values outside 0..65535, so stored
-								// negative coordinates cannot be shown.
+								// Left and Top take -65535..65535, so screens left of or above
+								// the primary one can be shown.
 								nudWindowPlacementLeft.Value = wpWindow.lstParameters[0];
 								lblWindowPlacementTop.Visible = nudWindowPlacementTop.Visible = true;
 								nudWindowPlacementTop.Value = wpWindow.lstParameters[1];
@@ -1797,6 +1797,11 @@ namespace QuixosNS
             0,
             0,
             0});
+			this.nudWindowPlacementTop.Minimum = new decimal(new int[] {
+            65535,
+            0,
+            0,
+            -2147483648});
 			this.nudWindowPlacementTop.Name = "nudWindowPlacementTop";
 			this.nudWindowPlacementTop.Size = new System.Drawing.Size(64, 20);
 			this.nudWindowPlacementTop.TabIndex = 15;
@@ -1809,6 +1814,11 @@ namespace QuixosNS
             0,
             0,
             0});
+			this.nudWindowPlacementLeft.Minimum = new decimal(new int[] {
+            65535,
+            0,
+            0,
+            -2147483648});
 			this.nudWindowPlacementLeft.Name = "nudWindowPlacementLeft";
 			this.nudWindowPlacementLeft.Size = new System.Drawing.Size(64, 20);
 			this.nudWindowPlacementLeft.TabIndex = 11;

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -181,6 +182,20 @@ namespace QuixosNS.Tests {
             Assert.Equal(WindowPositionTypeEnum.AbsoluteSpecificScreen, layout.lstWindowPositions[3].enumWindowPositionType);
             Assert.Equal(new int[] { 0, 10, 300 }, new int[] { layout.lstWindowPositions[3].lstParameters[0], layout.lstWindowPositions[3].lstParameters[1], layout.lstWindowPositions[3].lstParameters[3] });
             Assert.Equal(7, layout.lstWindowPositions.Count);
+        }
+
+        [Fact]
+        public void PlacementOnAScreenLeftOfAndAboveThePrimaryOneKeepsItsNegativeCorner() {
+            Quixos.properties.lstScreenLayouts.Add(new ScreenLayout { strScreenLayout = "left", aWorkingAreaRects = new Rectangle[] { new Rectangle(-1280, -200, 1280, 1024) } });
+            Quixos.properties.lstScreenLayouts[1].lstWindowPositions.Add(new WindowPosition(WindowPositionTypeEnum.QualitativeCurrentScreen, new System.Collections.Generic.List<int> { 1 }));
+            QuixosOptions optionsLeft = new QuixosOptions(quixos);
+            optionsLeft.Show();
+            Support.Find<ComboBox>(optionsLeft, "cmbLayouts").SelectedItem = "left";
+            Support.Find<ComboBox>(optionsLeft, "cmbWindowPlacementNumber").SelectedIndex = 0;
+            Support.Find<ComboBox>(optionsLeft, "cmbWindowPlacementPositionType").SelectedItem = "Absolute, Specific Position";
+            Support.Find<Button>(optionsLeft, "btnSavePlacement").PerformClick();
+            optionsLeft.Close();
+            Assert.Equal(new int[] { -1280, -200, 1280, 1024 }, optionsLeft.properties.lstScreenLayouts[1].lstWindowPositions[0].lstParameters);
         }
 
         [Fact]

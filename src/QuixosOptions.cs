@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 
 namespace QuixosNS
 {
     /// <summary>
-    /// Options dialog that edits the shared Quixos.properties object in place, so every edit is
-    /// live before Save and Exit; Cancel only closes the form and does not roll back changes
-    /// already made to that object.
+    /// Options dialog that edits a copy of Quixos.properties; Save and Exit puts the copy in
+    /// force and writes it, and Cancel drops it.
     /// </summary>
     public class QuixosOptions : Form
 	{
@@ -157,9 +157,13 @@ namespace QuixosNS
 
 			// Locals
 			this.parent = parent;
-			// This is the shared static instance, not a copy, so handlers below mutate the same
-			// object the rest of the program reads.
-			this.properties = Quixos.properties;
+			// The handlers below edit a copy, so Cancel leaves the settings as they were; Save and
+			// Exit hands the copy to the owner.
+			DataContractSerializer serializer = new DataContractSerializer(typeof(QuixosProperties));
+			MemoryStream ms = new MemoryStream();
+			serializer.WriteObject(ms, Quixos.properties);
+			ms.Position = 0;
+			this.properties = (QuixosProperties)serializer.ReadObject(ms);
         }
 
 		// Event Functions

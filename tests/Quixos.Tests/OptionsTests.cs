@@ -34,7 +34,7 @@ namespace QuixosNS.Tests {
         }
 
         string[] EngineNames() {
-            return Quixos.properties.lstQuixosSearchEngines.Select(sa => sa[0]).ToArray();
+            return options.properties.lstQuixosSearchEngines.Select(sa => sa[0]).ToArray();
         }
 
         string[] EngineRows() {
@@ -49,7 +49,7 @@ namespace QuixosNS.Tests {
             txtShortcut.Text = "ex";
             txtShortcutURL.Text = "http://example.com";
             Click("btnSaveShortcut");
-            Assert.Equal("http://example.com", Quixos.properties.hashQuixosVisitURLs["ex"]);
+            Assert.Equal("http://example.com", options.properties.hashQuixosVisitURLs["ex"]);
             Assert.Equal(9, lvInternetShortcuts.Items.Count);
 
             txtShortcut.Text = " g ";
@@ -57,20 +57,20 @@ namespace QuixosNS.Tests {
             Click("btnSaveShortcut");
             txtShortcut.Text = "  ";
             Click("btnSaveShortcut");
-            Assert.Equal(9, Quixos.properties.hashQuixosVisitURLs.Count);
-            Assert.Equal("http://www.google.com", Quixos.properties.hashQuixosVisitURLs["g"]);
+            Assert.Equal(9, options.properties.hashQuixosVisitURLs.Count);
+            Assert.Equal("http://www.google.com", options.properties.hashQuixosVisitURLs["g"]);
 
             Select(lvInternetShortcuts, item => item.Text == "ex");
             Assert.Equal("http://example.com", txtShortcutURL.Text);
             txtShortcut.Text = "exa";
             Click("btnSaveShortcut");
-            Assert.False(Quixos.properties.hashQuixosVisitURLs.ContainsKey("ex"));
-            Assert.Equal("http://example.com", Quixos.properties.hashQuixosVisitURLs["exa"]);
+            Assert.False(options.properties.hashQuixosVisitURLs.ContainsKey("ex"));
+            Assert.Equal("http://example.com", options.properties.hashQuixosVisitURLs["exa"]);
             Assert.Equal(9, lvInternetShortcuts.Items.Count);
 
             Select(lvInternetShortcuts, item => item.Text == "exa");
             Click("btnDeleteShortcut");
-            Assert.Equal(8, Quixos.properties.hashQuixosVisitURLs.Count);
+            Assert.Equal(8, options.properties.hashQuixosVisitURLs.Count);
             Assert.Equal(8, lvInternetShortcuts.Items.Count);
         }
 
@@ -81,7 +81,7 @@ namespace QuixosNS.Tests {
             Support.Find<TextBox>(options, "txtEngineURL").Text = "http://127.0.0.1/?q=SEARCHTEXT";
             Support.Find<ComboBox>(options, "cmbEngineHotkey").Text = "L";
             Click("btnSaveEngine");
-            Assert.Equal(new string[] { "Local", "http://127.0.0.1/?q=SEARCHTEXT", "L" }, Quixos.properties.lstQuixosSearchEngines[11]);
+            Assert.Equal(new string[] { "Local", "http://127.0.0.1/?q=SEARCHTEXT", "L" }, options.properties.lstQuixosSearchEngines[11]);
 
             Select(lvSearchEngines, item => item.Index == 11);
             Click("btnMoveEngineUp");
@@ -110,33 +110,33 @@ namespace QuixosNS.Tests {
         public void ChangedHotkeyRowsReachTheProperties() {
             Support.Find<ComboBox>(options, "cmbDownloadManager").SelectedItem = "F5";
             Support.Find<CheckBox>(options, "checkDownloadManagerAlt").Checked = true;
-            Assert.Equal("F5", Quixos.properties.hotKeyDownloadManager.strKey);
-            Assert.True(Quixos.properties.hotKeyDownloadManager.bAlt && Quixos.properties.hotKeyDownloadManager.bCtrl);
+            Assert.Equal("F5", options.properties.hotKeyDownloadManager.strKey);
+            Assert.True(options.properties.hotKeyDownloadManager.bAlt && options.properties.hotKeyDownloadManager.bCtrl);
             Support.Find<ComboBox>(options, "cmbGoToURL").SelectedItem = "F6";
-            Assert.Equal("F6", Quixos.properties.hotKeyVisitURL.strKey);
+            Assert.Equal("F6", options.properties.hotKeyVisitURL.strKey);
 
             Support.Find<ComboBox>(options, "cmbHotkeyWindow").SelectedIndex = 2;
             Support.Find<ComboBox>(options, "cmbWindowPlaceAssign").SelectedItem = "A";
             Support.Find<CheckBox>(options, "checkWindowSwitchToAlt").Checked = true;
-            HotKey hotkeyPlace = Quixos.properties.hashHotkeyToWindowAction.First(kv => kv.Value.iWindow == 2 && kv.Value.windowAction == WindowActionEnum.PlaceAndAssign).Key;
-            HotKey hotkeySwitch = Quixos.properties.hashHotkeyToWindowAction.First(kv => kv.Value.iWindow == 2 && kv.Value.windowAction == WindowActionEnum.SwitchTo).Key;
+            HotKey hotkeyPlace = options.properties.hashHotkeyToWindowAction.First(kv => kv.Value.iWindow == 2 && kv.Value.windowAction == WindowActionEnum.PlaceAndAssign).Key;
+            HotKey hotkeySwitch = options.properties.hashHotkeyToWindowAction.First(kv => kv.Value.iWindow == 2 && kv.Value.windowAction == WindowActionEnum.SwitchTo).Key;
             Assert.Equal("A", hotkeyPlace.strKey);
             Assert.True(hotkeyPlace.bShift && hotkeyPlace.bWin);
             Assert.True(hotkeySwitch.bAlt && hotkeySwitch.bCtrl);
-            Assert.Equal(21, Quixos.properties.hashHotkeyToWindowAction.Count);
+            Assert.Equal(21, options.properties.hashHotkeyToWindowAction.Count);
         }
 
         [Fact]
         public void AddAndDeleteWindowKeepHotkeysAndEveryLayoutAligned() {
-            Quixos.properties.lstScreenLayouts.Add(new ScreenLayout { strScreenLayout = "other" });
+            options.properties.lstScreenLayouts.Add(new ScreenLayout { strScreenLayout = "other" });
             for (int i = 0; i < 7; i++) {
-                Quixos.properties.lstScreenLayouts[1].lstWindowPositions.Add(new WindowPosition(WindowPositionTypeEnum.QualitativeCurrentScreen, new System.Collections.Generic.List<int> { i }));
+                options.properties.lstScreenLayouts[1].lstWindowPositions.Add(new WindowPosition(WindowPositionTypeEnum.QualitativeCurrentScreen, new System.Collections.Generic.List<int> { i }));
             }
             Click("btnAddWindow");
-            Assert.Equal(8, Quixos.properties.iWindows);
-            Assert.Equal(24, Quixos.properties.hashHotkeyToWindowAction.Count);
-            Assert.Equal(3, Quixos.properties.hashHotkeyToWindowAction.Count(kv => kv.Value.iWindow == 7 && kv.Key.strKey == "7"));
-            Assert.All(Quixos.properties.lstScreenLayouts, sl => Assert.Equal(8, sl.lstWindowPositions.Count));
+            Assert.Equal(8, options.properties.iWindows);
+            Assert.Equal(24, options.properties.hashHotkeyToWindowAction.Count);
+            Assert.Equal(3, options.properties.hashHotkeyToWindowAction.Count(kv => kv.Value.iWindow == 7 && kv.Key.strKey == "7"));
+            Assert.All(options.properties.lstScreenLayouts, sl => Assert.Equal(8, sl.lstWindowPositions.Count));
 
             // The confirmation is answered OK.
             Timer timerConfirm = new Timer();
@@ -152,19 +152,19 @@ namespace QuixosNS.Tests {
             Support.Find<ComboBox>(options, "cmbHotkeyWindow").SelectedIndex = 2;
             Click("btnDeleteWindow");
             timerConfirm.Stop();
-            Assert.Equal(7, Quixos.properties.iWindows);
-            Assert.Equal(21, Quixos.properties.hashHotkeyToWindowAction.Count);
-            Assert.DoesNotContain(Quixos.properties.hashHotkeyToWindowAction.Keys, hotkey => hotkey.strKey == "2");
+            Assert.Equal(7, options.properties.iWindows);
+            Assert.Equal(21, options.properties.hashHotkeyToWindowAction.Count);
+            Assert.DoesNotContain(options.properties.hashHotkeyToWindowAction.Keys, hotkey => hotkey.strKey == "2");
             for (int i = 0; i < 7; i++) {
-                Assert.Equal(3, Quixos.properties.hashHotkeyToWindowAction.Values.Count(wa => wa.iWindow == i));
+                Assert.Equal(3, options.properties.hashHotkeyToWindowAction.Values.Count(wa => wa.iWindow == i));
             }
-            Assert.Equal(new int[] { 0, 1, 3, 4, 5, 6, 0 }, Quixos.properties.lstScreenLayouts[1].lstWindowPositions.Select(wp => wp.lstParameters[0]));
-            Assert.All(Quixos.properties.lstScreenLayouts, sl => Assert.Equal(7, sl.lstWindowPositions.Count));
+            Assert.Equal(new int[] { 0, 1, 3, 4, 5, 6, 0 }, options.properties.lstScreenLayouts[1].lstWindowPositions.Select(wp => wp.lstParameters[0]));
+            Assert.All(options.properties.lstScreenLayouts, sl => Assert.Equal(7, sl.lstWindowPositions.Count));
         }
 
         [Fact]
         public void SavePlacementStoresTheChosenType() {
-            ScreenLayout layout = Quixos.properties.lstScreenLayouts[0];
+            ScreenLayout layout = options.properties.lstScreenLayouts[0];
             Support.Find<ComboBox>(options, "cmbLayouts").SelectedIndex = 0;
             Support.Find<ComboBox>(options, "cmbWindowPlacementNumber").SelectedIndex = 1;
             Assert.Equal("Relative, Specific Screen", Support.Find<ComboBox>(options, "cmbWindowPlacementPositionType").Text);
@@ -209,6 +209,20 @@ namespace QuixosNS.Tests {
             Assert.Equal("/tmp", loaded.strDefaultFolder);
             Assert.True(NativeWIN32.UnregisterHotKey(quixos.Handle, 400));
             Assert.True(NativeWIN32.UnregisterHotKey(quixos.Handle, 200));
+            Assert.Equal("F6", Quixos.properties.hotKeyVisitURL.strKey);
+        }
+
+        [Fact]
+        public void CancelLeavesTheSettingsAsTheyWere() {
+            Select(Support.Find<ListView>(options, "lvSearchEngines"), item => item.Index == 0);
+            Click("btnDeleteEngine");
+            Support.Find<ComboBox>(options, "cmbGoToURL").SelectedItem = "F6";
+            Click("btnAddWindow");
+            Click("btnCancel");
+            Assert.False(options.bAlive);
+            Assert.Equal("Google", Quixos.properties.lstQuixosSearchEngines[0][0]);
+            Assert.Equal("F2", Quixos.properties.hotKeyVisitURL.strKey);
+            Assert.Equal(7, Quixos.properties.iWindows);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 
@@ -344,12 +345,18 @@ namespace QuixosNS
 		private void btnAddWindow_Click(object sender, EventArgs e)
 		{
 			// Add window stuff
-			properties.hashHotkeyToWindowAction.Add(new HotKey((properties.iWindows == 0 ? "~" : properties.iWindows.ToString()), true, false, false, true), new WindowAction(properties.iWindows, WindowActionEnum.PlaceAndAssign));
 			// Window 0 uses "~" as its key; later windows use their zero-based index as the key
-			// text, e.g. the fourth window (iWindows 3) gets "3". The three entries differ only in
-			// modifier flags.
-			properties.hashHotkeyToWindowAction.Add(new HotKey((properties.iWindows == 0 ? "~" : properties.iWindows.ToString()), false, false, true, true), new WindowAction(properties.iWindows, WindowActionEnum.Assign));
-			properties.hashHotkeyToWindowAction.Add(new HotKey((properties.iWindows == 0 ? "~" : properties.iWindows.ToString()), false, true, false, true), new WindowAction(properties.iWindows, WindowActionEnum.SwitchTo));
+			// text, e.g. the fourth window (iWindows 3) gets "3". A window renumbered by Delete
+			// keeps its key, so a key that a window holds is passed over for the next number.
+			string strKey = (properties.iWindows == 0 ? "~" : properties.iWindows.ToString());
+			for (int i = properties.iWindows + 1; properties.hashHotkeyToWindowAction.Keys.Any(hotkey => hotkey.strKey == strKey); i++)
+			{
+				strKey = i.ToString();
+			}
+			// The three entries differ only in modifier flags.
+			properties.hashHotkeyToWindowAction.Add(new HotKey(strKey, true, false, false, true), new WindowAction(properties.iWindows, WindowActionEnum.PlaceAndAssign));
+			properties.hashHotkeyToWindowAction.Add(new HotKey(strKey, false, false, true, true), new WindowAction(properties.iWindows, WindowActionEnum.Assign));
+			properties.hashHotkeyToWindowAction.Add(new HotKey(strKey, false, true, false, true), new WindowAction(properties.iWindows, WindowActionEnum.SwitchTo));
 			// Combo items are one-based labels, so iWindows 3 is shown as "4".
 			cmbHotkeyWindow.Items.Add((properties.iWindows + 1).ToString());
 			List<int> lstPlacement = new List<int>();

@@ -160,6 +160,11 @@ namespace QuixosNS.Tests {
             }
             Assert.Equal(new int[] { 0, 1, 3, 4, 5, 6, 0 }, options.properties.lstScreenLayouts[1].lstWindowPositions.Select(wp => wp.lstParameters[0]));
             Assert.All(options.properties.lstScreenLayouts, sl => Assert.Equal(7, sl.lstWindowPositions.Count));
+
+            // The window renumbered from 7 to 6 keeps "7", so the window added now gets "8".
+            Click("btnAddWindow");
+            Assert.Equal(3, options.properties.hashHotkeyToWindowAction.Count(kv => kv.Value.iWindow == 7 && kv.Key.strKey == "8"));
+            Assert.Equal(8, options.properties.hashHotkeyToWindowAction.Keys.Select(hotkey => hotkey.strKey).Distinct().Count());
         }
 
         [Fact]

@@ -235,20 +235,20 @@ namespace QuixosNS {
             lvDownloadItems.BeginUpdate();
             lvDownloadItems.Items.Clear();
             foreach (DownloadWorker worker in quixos.daemon.arrayWorkers) {
-                double dDownloaded = worker.lTotalLength;
-                string strDLSuffix = "B";
+                double dLength = worker.lTotalLength;
+                string strLengthSuffix = "B";
                 // Steps at 1000 but divides by 1024, so the shown value stays below 1000 before
                 // the suffix changes. Example: 1500 bytes shows "1.46 K".
-                if (dDownloaded > 1000.0) {
-                    dDownloaded /= 1024.0;
-                    strDLSuffix = "K";
-                    if (dDownloaded > 1000.0) {
-                        dDownloaded /= 1024.0;
-                        strDLSuffix = "M";
+                if (dLength > 1000.0) {
+                    dLength /= 1024.0;
+                    strLengthSuffix = "K";
+                    if (dLength > 1000.0) {
+                        dLength /= 1024.0;
+                        strLengthSuffix = "M";
                     }
                 }
                 double dRate = 0.0;
-                double dSecondsLeft = 0.0;
+                double dBytesPerSecond = 0.0;
                 string strRateSuffix = "";
                 // With 10 or fewer samples the rate shows as "0.00" with no suffix and time left
                 // stays "???".
@@ -256,14 +256,14 @@ namespace QuixosNS {
                     lock (worker.dDownloadRate) {
                         // The sum covers entries 1 through min(samples, 120), and the lock on the
                         // rate array is held for the whole read.
-                        for (int iSecond = 1; iSecond <= Math.Min(worker.lSamplesCollected, 120L); iSecond++) {
-                            dSecondsLeft += worker.dDownloadRate[iSecond];
+                        for (int iSample = 1; iSample <= Math.Min(worker.lSamplesCollected, 120L); iSample++) {
+                            dBytesPerSecond += worker.dDownloadRate[iSample];
                         }
                     }
                     // The more-than-10 sample check keeps this divisor at least 5, never zero.
                     // Example: 30 samples sums 30 entries and divides by 15. The per-second figure
                     // also feeds the time-left estimate.
-                    dSecondsLeft = dRate = dSecondsLeft / ((double)Math.Min(worker.lSamplesCollected / 2L, 60L));
+                    dBytesPerSecond = dRate = dBytesPerSecond / Math.Min(worker.lSamplesCollected / 2L, 60L);
                     strRateSuffix = "Bps";
                     if (dRate > 1000.0) {
                         dRate /= 1024.0;
@@ -279,29 +279,29 @@ namespace QuixosNS {
                 if (!worker.bRunning) {
                     strTimeLeft = "0s";
                 }
-                else if (((long)dSecondsLeft) > 0L) {
+                else if (((long)dBytesPerSecond) > 0L) {
                     // This is remaining bytes divided by bytes per second, and it runs only when
                     // the truncated rate is at least 1, so it never divides by zero. Example:
                     // 5,000,000 left at 50,000 gives 100, shown as "1m 40s".
-                    long lCalc = (((long)worker.lTotalLength) - worker.lTotalDownloaded) / ((long)dSecondsLeft);
-                    if (lCalc < 60L) {
-                        strTimeLeft = lCalc + " s";
+                    long lSecondsLeft = (worker.lTotalLength - worker.lTotalDownloaded) / ((long)dBytesPerSecond);
+                    if (lSecondsLeft < 60L) {
+                        strTimeLeft = lSecondsLeft + " s";
                     }
                     else {
-                        long lMinutes = lCalc / 60L;
-                        lCalc %= 60L;
+                        long lMinutes = lSecondsLeft / 60L;
+                        lSecondsLeft %= 60L;
                         if (lMinutes < 60L) {
-                            strTimeLeft = lMinutes + "m " + lCalc + "s";
+                            strTimeLeft = lMinutes + "m " + lSecondsLeft + "s";
                         }
                         else {
                             long lHours = lMinutes / 60L;
                             lMinutes %= 60L;
-                            strTimeLeft = lHours + "h " + lMinutes + "m " + lCalc + "s";
+                            strTimeLeft = lHours + "h " + lMinutes + "m " + lSecondsLeft + "s";
                         }
                     }
                 }
                 // A percent of -1 means the size is unknown and is shown as "???%".
-                lvDownloadItems.Items.Add(new ListViewItem(new string[] { worker.strStatus, dDownloaded.ToString("f2") + " " + strDLSuffix, dRate.ToString("f2") + " " + strRateSuffix, strTimeLeft, ((worker.dPercentComplete == -1.0) ? "???%" : (worker.dPercentComplete.ToString("f1") + "%")), worker.strURL }));
+                lvDownloadItems.Items.Add(new ListViewItem(new string[] { worker.strStatus, dLength.ToString("f2") + " " + strLengthSuffix, dRate.ToString("f2") + " " + strRateSuffix, strTimeLeft, ((worker.dPercentComplete == -1.0) ? "???%" : (worker.dPercentComplete.ToString("f1") + "%")), worker.strURL }));
             }
             if ((iSelected > -1) && (iSelected < lvDownloadItems.Items.Count)) {
                 lvDownloadItems.SelectedIndices.Add(iSelected);

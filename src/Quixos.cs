@@ -525,9 +525,7 @@ namespace QuixosNS
 			;
 			string strKey = hotKey.strKey
 			;
-			// These bits match the KeyModifiers flags: Alt = 1, Control = 2, Shift = 4, Windows =
-			// 8.
-			NativeWIN32.KeyModifiers modifiers = (NativeWIN32.KeyModifiers)( ( hotKey.bShift ? 4 : 0 ) | ( hotKey.bCtrl ? 2 : 0 ) | ( hotKey.bAlt ? 1 : 0 ) | ( hotKey.bWin ? 8 : 0 ) )
+			NativeWIN32.KeyModifiers modifiers = ( hotKey.bShift ? NativeWIN32.KeyModifiers.Shift : NativeWIN32.KeyModifiers.None ) | ( hotKey.bCtrl ? NativeWIN32.KeyModifiers.Control : NativeWIN32.KeyModifiers.None ) | ( hotKey.bAlt ? NativeWIN32.KeyModifiers.Alt : NativeWIN32.KeyModifiers.None ) | ( hotKey.bWin ? NativeWIN32.KeyModifiers.Windows : NativeWIN32.KeyModifiers.None )
 			;
 			// KeysConverter does not accept the bare digits 0-9 or "~". They are mapped to the
 			// enum names D0-D9 and Oemtilde before conversion.

@@ -627,16 +627,16 @@ namespace QuixosNS
 								{
 									// Command values 1-9 select full screen, a half or a quadrant.
 									// Any other value leaves the rectangle all zero.
-									switch (wp.lstParameters[0])	// Command
+									switch ((QualitativePositionEnum)wp.lstParameters[0])	// Command
 									{
-										case 1:	// Full Screen
+										case QualitativePositionEnum.Full:	// Full Screen
 										{
 											rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left, s.WorkingArea.Top, s.WorkingArea.Width, s.WorkingArea.Height )
 											;
 											break
 											;
 										}
-										case 2:	// Left Half
+										case QualitativePositionEnum.Left:	// Left Half
 										{
 											// Halves and quadrants use integer division. With an
 											// odd width such as 1281, each half is 640 wide and
@@ -647,49 +647,49 @@ namespace QuixosNS
 											break
 											;
 										}
-										case 3:	// Right Half
+										case QualitativePositionEnum.Right:	// Right Half
 										{
 											rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left + s.WorkingArea.Width / 2, s.WorkingArea.Top, s.WorkingArea.Width / 2, s.WorkingArea.Height )
 											;
 											break
 											;
 										}
-										case 4:	// Top Half
+										case QualitativePositionEnum.Top:	// Top Half
 										{
 											rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left, s.WorkingArea.Top, s.WorkingArea.Width, s.WorkingArea.Height / 2 )
 											;
 											break
 											;
 										}
-										case 5:	// Bottom Half
+										case QualitativePositionEnum.Bottom:	// Bottom Half
 										{
 											rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left, s.WorkingArea.Top + s.WorkingArea.Height / 2, s.WorkingArea.Width, s.WorkingArea.Height / 2 )
 											;
 											break
 											;
 										}
-										case 6:	// Upper Left Quadrant
+										case QualitativePositionEnum.LeftTop:	// Upper Left Quadrant
 										{
 											rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left, s.WorkingArea.Top, s.WorkingArea.Width / 2, s.WorkingArea.Height / 2 )
 											;
 											break
 											;
 										}
-										case 7:	// Lower Left Quadrant
+										case QualitativePositionEnum.LeftBottom:	// Lower Left Quadrant
 										{
 											rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left, s.WorkingArea.Top + s.WorkingArea.Height / 2, s.WorkingArea.Width / 2, s.WorkingArea.Height / 2 )
 											;
 											break
 											;
 										}
-										case 8:	// Upper Right Quadrant
+										case QualitativePositionEnum.RightTop:	// Upper Right Quadrant
 										{
 											rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left + s.WorkingArea.Width / 2, s.WorkingArea.Top, s.WorkingArea.Width / 2, s.WorkingArea.Height / 2 )
 											;
 											break
 											;
 										}
-										case 9:	// Lower Right Quadrant
+										case QualitativePositionEnum.RightBottom:	// Lower Right Quadrant
 										{
 											rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left + s.WorkingArea.Width / 2, s.WorkingArea.Top + s.WorkingArea.Height / 2, s.WorkingArea.Width / 2, s.WorkingArea.Height / 2 )
 											;
@@ -708,65 +708,65 @@ namespace QuixosNS
 							{
 								Screen s = Screen.AllScreens[ wp.lstParameters[0] ]
 								;
-								switch (wp.lstParameters[1])	// Command
+								switch ((QualitativePositionEnum)wp.lstParameters[1])	// Command
 								{
-									case 1:	// Full Screen
+									case QualitativePositionEnum.Full:	// Full Screen
 									{
 										rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left, s.WorkingArea.Top, s.WorkingArea.Width, s.WorkingArea.Height )
 										;
 										break
 										;
 									}
-									case 2:	// Left Half
+									case QualitativePositionEnum.Left:	// Left Half
 									{
 										rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left, s.WorkingArea.Top, s.WorkingArea.Width / 2, s.WorkingArea.Height )
 										;
 										break
 										;
 									}
-									case 3:	// Right Half
+									case QualitativePositionEnum.Right:	// Right Half
 									{
 										rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left + s.WorkingArea.Width / 2, s.WorkingArea.Top, s.WorkingArea.Width / 2, s.WorkingArea.Height )
 										;
 										break
 										;
 									}
-									case 4:	// Top Half
+									case QualitativePositionEnum.Top:	// Top Half
 									{
 										rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left, s.WorkingArea.Top, s.WorkingArea.Width, s.WorkingArea.Height / 2 )
 										;
 										break
 										;
 									}
-									case 5:	// Bottom Half
+									case QualitativePositionEnum.Bottom:	// Bottom Half
 									{
 										rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left, s.WorkingArea.Top + s.WorkingArea.Height / 2, s.WorkingArea.Width, s.WorkingArea.Height / 2 )
 										;
 										break
 										;
 									}
-									case 6:	// Upper Left Quadrant
+									case QualitativePositionEnum.LeftTop:	// Upper Left Quadrant
 									{
 										rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left, s.WorkingArea.Top, s.WorkingArea.Width / 2, s.WorkingArea.Height / 2 )
 										;
 										break
 										;
 									}
-									case 7:	// Lower Left Quadrant
+									case QualitativePositionEnum.LeftBottom:	// Lower Left Quadrant
 									{
 										rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left, s.WorkingArea.Top + s.WorkingArea.Height / 2, s.WorkingArea.Width / 2, s.WorkingArea.Height / 2 )
 										;
 										break
 										;
 									}
-									case 8:	// Upper Right Quadrant
+									case QualitativePositionEnum.RightTop:	// Upper Right Quadrant
 									{
 										rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left + s.WorkingArea.Width / 2, s.WorkingArea.Top, s.WorkingArea.Width / 2, s.WorkingArea.Height / 2 )
 										;
 										break
 										;
 									}
-									case 9:	// Lower Right Quadrant
+									case QualitativePositionEnum.RightBottom:	// Lower Right Quadrant
 									{
 										rectWindow = new System.Drawing.Rectangle( s.WorkingArea.Left + s.WorkingArea.Width / 2, s.WorkingArea.Top + s.WorkingArea.Height / 2, s.WorkingArea.Width / 2, s.WorkingArea.Height / 2 )
 										;

@@ -740,12 +740,9 @@ namespace QuixosNS
 			// INTERNET SHORTCUTS
 			lvInternetShortcuts.BeginUpdate();
 			lvInternetShortcuts.Items.Clear();
-			string strValue;
 			foreach (string strShortcut in properties.hashQuixosVisitURLs.Keys)
 			{
-				// The cast assumes every value in hashQuixosVisitURLs is a string.
-				strValue = (string)properties.hashQuixosVisitURLs[strShortcut];
-				lvInternetShortcuts.Items.Add(new ListViewItem(new string[] { strShortcut, strValue }));
+				lvInternetShortcuts.Items.Add(new ListViewItem(new string[] { strShortcut, properties.hashQuixosVisitURLs[strShortcut] }));
 			}
 			lvInternetShortcuts.EndUpdate();
 

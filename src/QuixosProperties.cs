@@ -44,9 +44,8 @@ namespace QuixosNS
             sl.strScreenLayout = Quixos.ComputeLayoutString(sl.aWorkingAreaRects);
             this.lstScreenLayouts.Add(sl);
 
-            // Kept equal to the number of slots built in the loop below.
             this.iWindows = 7;
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < this.iWindows; i++)
             {
                 List<int> lstParams = new List<int>();
                 lstParams.Add(0);

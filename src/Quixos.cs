@@ -1149,9 +1149,9 @@ namespace QuixosNS
 	public class NativeWIN32
 	{
 		/// <summary>
-		/// 786 is 0x0312, the WM_HOTKEY message that RegisterHotKey posts to this form's window.
+		/// The WM_HOTKEY message that RegisterHotKey posts to this form's window.
 		/// </summary>
-		public const int WM_HOTKEY = 786
+		public const int WM_HOTKEY = 0x0312
 		;
 		
 		[DllImport( "user32.dll", CharSet = CharSet.Auto )]

@@ -1,7 +1,7 @@
 /* Stand-in for Windows' user32.dll under Mono on X11. It does, on the X display
    that Quixos runs on, the seven functions that Quixos.cs calls through NativeWIN32:
    global hotkeys (posted to the form as WM_HOTKEY) and the foreground window.
-   Built as libuser32.dll.so and libUser32.dll.so beside Quixos.exe. */
+   Built as libuser32.dll.so beside Quixos.exe; App.config maps "User32.dll" to it. */
 #include <X11/Xlib.h>
 #include <X11/keysym.h>
 #include <pthread.h>
